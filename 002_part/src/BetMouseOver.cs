@@ -1,0 +1,14 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour of its own.
+/// </summary>
+[Serializable]
+public class BetMouseOver : MonoBehaviour
+{
+    public virtual void Main()
+    {
+    }
+}
