@@ -116,6 +116,45 @@ public partial class OnBattle : MonoBehaviour
             }
         }
     }
+    /// <summary>
+    /// One round: a living Attacker hits a living Defender, whose bar moves left from PosL by the
+    /// share of its 1000 life lost. When HLcount reaches 1 the Attacker is the Winner.
+    /// </summary>
+    public virtual IEnumerator GameOn()
+    {
+        OnBattle.Attacker = this.PickAlive(0);
+        this.Defender = this.PickAlive(OnBattle.Attacker);
+        this.Damage = UnityEngine.Random.Range(100, 400);
+        this.Life[this.Defender] = ((int) this.Life[this.Defender]) - this.Damage;
+        this.FHero = GameObject.Find(RuntimeServices.op_Addition("Hbar", (object) this.Defender));
+        this.Pbar = this.FHero.transform.localScale.x;
+        // With no life left the bar has moved its whole width.
+        this.Pleft = (this.Pbar * (1000 - Math.Max((int) this.Life[this.Defender], 0))) / 1000;
+        this.FHero.transform.position = new Vector3(((float) this.PosL[this.Defender]) - this.Pleft, this.FHero.transform.position.y, this.FHero.transform.position.z);
+        if (((int) this.Life[this.Defender]) <= 0) {
+            this.Killed[this.Defender] = 1;
+            this.Kill++;
+            this.HLcount--;
+            if (this.HLcount == 1) {
+                // Slot n holds hero n, named at index n - 1.
+                this.Winner = (string) Stream.HnameN[OnBattle.Attacker - 1];
+                this.win.GetComponent<GUIText>().text = this.Winner;
+            }
+        }
+        yield return new WaitForSeconds((float) 0.1f);
+        this.NextH = true;
+    }
+    /// <summary>
+    /// Draws a random slot, other than Other, that Start gave a life and that is not yet killed.
+    /// </summary>
+    public virtual int PickAlive(int Other)
+    {
+        int index = 0;
+        while (index == 0 || index == Other || index == BattleH.B1 || index == BattleH.B2 || !RuntimeServices.EqualityOperator(this.Killed[index], 0)) {
+            index = UnityEngine.Random.Range(1, 113);
+        }
+        return index;
+    }
     public virtual void Main()
     {
     }
