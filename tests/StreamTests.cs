@@ -13,7 +13,7 @@ public class StreamTests : SceneTest
         Stream.Hname = new UnityScript.Lang.Array();
         Stream.HnameN = new UnityScript.Lang.Array();
         Stream.Hnum = new UnityScript.Lang.Array();
-        new GameObject("Stream").AddComponent<Stream>();
+        new GameObject("Stream").AddComponent<Stream>().res = Label("res").gameObject;
         Engine.Frame();
     }
 

@@ -86,7 +86,9 @@ public class Stream : MonoBehaviour
                     index++;
                 }
                 this.sr.Close();
-            } catch (Exception) {
+            } catch (Exception ex2) {
+                // As on Android, a failure shows its message, and the number load still runs.
+                this.res.GetComponent<GUIText>().text = ex2.Message;
             }
             try {
                 this.sr = new StreamReader("/Text/HeroNum.txt");
@@ -94,13 +96,17 @@ public class Stream : MonoBehaviour
                 index = 0;
                 for (; line != (string) null; line = this.sr.ReadLine(), index++) {
                     // One non-numeric line throws and ends the whole read. The numbers already
-                    // stored are kept.
+                    // stored are kept, the reader is closed and the message shows.
                     this.Fnum = int.Parse(line);
                     Stream.Hnum[index] = this.Fnum;
                     this.Fnum = 0;
                 }
                 this.sr.Close();
-            } catch (Exception) {
+            } catch (Exception ex3) {
+                if ((this.sr != null)) {
+                    this.sr.Close();
+                }
+                this.res.GetComponent<GUIText>().text = ex3.Message;
             }
         }
     }
