@@ -257,8 +257,7 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random numbers = new System.Random();
-        public static void InitState(int seed) { numbers = new System.Random(seed); }
+        static readonly System.Random numbers = new System.Random();
         public static int Range(int min, int max) => numbers.Next(min, max);
     }
 }
