@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.Advertisements;
 using Xunit;
 
-public class Part1Tests : SceneTest
+public class DisplayTests : SceneTest
 {
     [Fact]
     public void TextSizeFollowsScreenHeight()
