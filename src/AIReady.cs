@@ -30,8 +30,7 @@ public class AIReady : MonoBehaviour
     /// </summary>
     public virtual IEnumerator StartGame()
     {
-        // The explicit float cast keeps the delay at 0.5 seconds.
-        yield return new WaitForSeconds((float) 0.5f);
+        yield return new WaitForSeconds(0.5f);
         Started = true;
         yield break;
     }

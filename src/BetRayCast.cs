@@ -119,11 +119,11 @@ public class BetRayCast : MonoBehaviour
         // First clear the previously marked slot back to the blank texture, so only one slot shows
         // a hero at a time.
         if (BetRayCast.Lclick != 0) {
-            this.Mpnt = GameObject.Find(RuntimeServices.op_Addition("Hbet", (object) BetRayCast.Lclick));
+            this.Mpnt = GameObject.Find(RuntimeServices.op_Addition("Hbet", BetRayCast.Lclick));
             this.Mpnt.GetComponent<GUITexture>().texture = (Texture) Resources.Load("Design/blank");
         }
-        this.Mpnt = GameObject.Find(RuntimeServices.op_Addition("Hbet", (object) BetRayCast.Rnum));
-        this.Mpnt.GetComponent<GUITexture>().texture = (Texture) Resources.Load(RuntimeServices.op_Addition("Hero S3/H", (object) RayCast.SelH));
+        this.Mpnt = GameObject.Find(RuntimeServices.op_Addition("Hbet", BetRayCast.Rnum));
+        this.Mpnt.GetComponent<GUITexture>().texture = (Texture) Resources.Load(RuntimeServices.op_Addition("Hero S3/H", RayCast.SelH));
         // Remember this slot, so the next call blanks it.
         BetRayCast.Lclick = BetRayCast.Rnum;
         this.xloc = this.Mpnt.transform.position.x;

@@ -14,7 +14,7 @@ public class ClearAll : MonoBehaviour
             // Keys run ENTRY1 to ENTRY110, one per bet slot. DeleteKey on a missing key does
             // nothing.
             for (int index = 1; index <= 110; index++) {
-                PlayerPrefs.DeleteKey(RuntimeServices.op_Addition("ENTRY", (object) index));
+                PlayerPrefs.DeleteKey(RuntimeServices.op_Addition("ENTRY", index));
             }
         }
     }

@@ -52,13 +52,11 @@ public class EditP : MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        // The flag is a plain true, used for comparisons.
-        bool flag = true;
         // The text box copies the font size of the PENTRY label, so the input matches what it
         // replaces.
         this.Mstyle.fontSize = this.PENTRY.GetComponent<GUIText>().fontSize;
         this.Mstyle.normal.textColor = Color.white;
-        if (this.Epress == flag) {
+        if (this.Epress) {
             GUI.SetNextControlName("Ist");
             // Efocus is an object holding a boxed int. Update resets it to 0 on F1, and here it
             // becomes 1 after focusing.
@@ -77,7 +75,7 @@ public class EditP : MonoBehaviour
                 this.getInfoE();
             }
         } else {
-            if (this.Npress == flag) {
+            if (this.Npress) {
                 GUI.SetNextControlName("Nst");
                 if (RuntimeServices.EqualityOperator(this.Nfocus, 0)) {
                     GUI.FocusControl("Nst");

@@ -70,7 +70,7 @@ public class HeroSel : MonoBehaviour
             for (int index = 1; index <= 110; index++) {
                 // Every Hsel tile from 1 to 110 must exist, or Find returns null and the loop
                 // throws partway.
-                this.Hpic = GameObject.Find(RuntimeServices.op_Addition("Hsel", (object) index));
+                this.Hpic = GameObject.Find(RuntimeServices.op_Addition("Hsel", index));
                 this.dx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.position.x;
                 // This value is overwritten on the next line. The half-width on that line is what
                 // goes into the rectangle.

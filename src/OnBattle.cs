@@ -85,7 +85,7 @@ public partial class OnBattle : MonoBehaviour
             if (BattleH.B1 != index && BattleH.B2 != index) {
                 // Every hero starts with 1000 life, and its bar's starting x is kept in PosL.
                 this.Life[index] = 1000;
-                this.Hero = GameObject.Find(RuntimeServices.op_Addition("Hbar", (object) index));
+                this.Hero = GameObject.Find(RuntimeServices.op_Addition("Hbar", index));
                 this.PosL[index] = this.Hero.transform.position.x;
                 this.Killed[index] = 0;
             }
@@ -94,18 +94,17 @@ public partial class OnBattle : MonoBehaviour
         this.Hsource.clip = this.Hclip;
         this.Hsource.Play();
         // Rounds begin two seconds after the opening sound starts, when test turns true.
-        yield return new WaitForSeconds((float) (2));
+        yield return new WaitForSeconds(2);
         this.test = true;
         this.Winner = string.Empty;
     }
     public virtual void Update()
     {
-        bool flag = true;
         // Only one GameOn coroutine runs at a time. NextH is cleared here and is expected to be
         // set again when a round ends.
-        if (this.test == flag && (this.HLcount != 1)) {
+        if (this.test && this.HLcount != 1) {
             try {
-                if (this.NextH == flag) {
+                if (this.NextH) {
                     this.NextH = false;
                     StartCoroutine(this.GameOn());
                 }
@@ -126,7 +125,7 @@ public partial class OnBattle : MonoBehaviour
         this.Defender = this.PickAlive(OnBattle.Attacker);
         this.Damage = UnityEngine.Random.Range(100, 400);
         this.Life[this.Defender] = ((int) this.Life[this.Defender]) - this.Damage;
-        this.FHero = GameObject.Find(RuntimeServices.op_Addition("Hbar", (object) this.Defender));
+        this.FHero = GameObject.Find(RuntimeServices.op_Addition("Hbar", this.Defender));
         this.Pbar = this.FHero.transform.localScale.x;
         // With no life left the bar has moved its whole width.
         this.Pleft = (this.Pbar * (1000 - Math.Max((int) this.Life[this.Defender], 0))) / 1000;
@@ -141,7 +140,7 @@ public partial class OnBattle : MonoBehaviour
                 this.win.GetComponent<GUIText>().text = this.Winner;
             }
         }
-        yield return new WaitForSeconds((float) 0.1f);
+        yield return new WaitForSeconds(0.1f);
         this.NextH = true;
     }
     /// <summary>

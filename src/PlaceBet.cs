@@ -65,7 +65,7 @@ public class PlaceBet : MonoBehaviour
             for (int index = 1; index <= 112; index++) {
                 // Every Hbet object from 1 to 112 must exist, or Find returns null and the loop
                 // throws.
-                this.Hpic = GameObject.Find(RuntimeServices.op_Addition("Hbet", (object) index));
+                this.Hpic = GameObject.Find(RuntimeServices.op_Addition("Hbet", index));
                 this.dx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.position.x;
                 // This value is overwritten by the half-width on the next line.
                 this.wx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.localScale.x;

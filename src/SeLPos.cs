@@ -34,11 +34,11 @@ public class SeLPos : MonoBehaviour
         this.Hpic = GameObject.Find("BSel");
         // Lclick is never set in this class, so the blanking depends on other code writing it.
         if (SeLPos.Lclick != 0) {
-            this.Dpic = GameObject.Find(RuntimeServices.op_Addition("Hbet", (object) SeLPos.Lclick));
+            this.Dpic = GameObject.Find(RuntimeServices.op_Addition("Hbet", SeLPos.Lclick));
             this.Dpic.GetComponent<GUITexture>().texture = (Texture) Resources.Load("Design/blank");
         }
-        this.xloc = (((GUITexture) this.GetComponent<GUITexture>()).transform.position.x);
-        this.yloc = (((GUITexture) this.GetComponent<GUITexture>()).transform.position.y);
+        this.xloc = this.GetComponent<GUITexture>().transform.position.x;
+        this.yloc = this.GetComponent<GUITexture>().transform.position.y;
         // z of 3 draws the marker above the slot textures.
         this.Hpic.transform.position = new Vector3(this.xloc, this.yloc, 3f);
     }

@@ -11,7 +11,7 @@ public class StartBattle : MonoBehaviour
 {
     public virtual IEnumerator Start()
     {
-        yield return new WaitForSeconds((float) 0.5f);
+        yield return new WaitForSeconds(0.5f);
         Application.LoadLevel("BattleGround");
     }
     public virtual void Main()

@@ -42,7 +42,7 @@ public class Stream : MonoBehaviour
                 this.txt = (TextAsset) Resources.Load("Text/HeroName");
                 // The split is on newline only. Any carriage return stays at the end of each
                 // entry, and a trailing newline adds one empty last entry.
-                separator = this.txt.text.Split(new char[] {"\n"[0]});
+                separator = this.txt.text.Split(new char[] {'\n'});
                 for (index = 0; index <= (separator.Length - 1); index++) {
                     // On this path Hname and HnameN get the same plain uppercase name.
                     Stream.Hname[index] = separator[index].ToUpper();
@@ -54,7 +54,7 @@ public class Stream : MonoBehaviour
             }
             try {
                 this.txt = (TextAsset) Resources.Load("Text/HeroNum");
-                separator = this.txt.text.Split(new char[] {"\n"[0]});
+                separator = this.txt.text.Split(new char[] {'\n'});
                 for (index = 0; index <= (separator.Length - 1); index++) {
                     // The numbers are stored as strings here, but as ints on the other path.
                     Stream.Hnum[index] = separator[index];
@@ -70,10 +70,9 @@ public class Stream : MonoBehaviour
                 this.sr = new StreamReader("/Text/HeroName.txt");
                 line = this.sr.ReadLine();
                 index = 0;
-                while ((line != (string) null)) {
-                    int length = line.Length;
+                while (line != null) {
                     Stream.HnameN[index] = line.ToUpper();
-                    for (int charIndex = 0; charIndex < length; charIndex++) {
+                    for (int charIndex = 0; charIndex < line.Length; charIndex++) {
                         // The spaced name puts three spaces after every letter, including the
                         // last. For example, "AB" becomes "A   B   ".
                         this.Fname = RuntimeServices.op_Addition(this.Fname, RuntimeServices.op_Addition(line.Substring(charIndex, 1), "   "));
@@ -94,7 +93,7 @@ public class Stream : MonoBehaviour
                 this.sr = new StreamReader("/Text/HeroNum.txt");
                 line = this.sr.ReadLine();
                 index = 0;
-                for (; line != (string) null; line = this.sr.ReadLine(), index++) {
+                for (; line != null; line = this.sr.ReadLine(), index++) {
                     // One non-numeric line throws and ends the whole read. The numbers already
                     // stored are kept, the reader is closed and the message shows.
                     this.Fnum = int.Parse(line);
