@@ -72,9 +72,6 @@ public class HeroSel : MonoBehaviour
                 // throws partway.
                 this.Hpic = GameObject.Find(RuntimeServices.op_Addition("Hsel", index));
                 this.dx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.position.x;
-                // This value is overwritten on the next line. The half-width on that line is what
-                // goes into the rectangle.
-                this.wx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.localScale.x;
                 this.wx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * ((this.Hpic.transform.localScale.x / 2));
                 this.dx2 = this.dx1 + this.wx1;
                 this.dx3 = this.dx1 - this.wx1;

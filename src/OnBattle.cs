@@ -3,12 +3,12 @@ using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
+/// <summary>
+/// Drives the battle. Life, PosL and Killed are indexed by slot number, from 1.
+/// </summary>
 [Serializable]
-public partial class OnBattle : MonoBehaviour
+public class OnBattle : MonoBehaviour
 {
-    /// <summary>
-    /// Drives the battle. Life, PosL and Killed are indexed by slot number, from 1.
-    /// </summary>
     public GameObject LH;
 
     public GameObject RH;

@@ -67,8 +67,6 @@ public class PlaceBet : MonoBehaviour
                 // throws.
                 this.Hpic = GameObject.Find(RuntimeServices.op_Addition("Hbet", index));
                 this.dx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.position.x;
-                // This value is overwritten by the half-width on the next line.
-                this.wx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * this.Hpic.transform.localScale.x;
                 this.wx1 = (this.Cam.GetComponent<Camera>().pixelWidth) * ((this.Hpic.transform.localScale.x / 2));
                 this.dx2 = this.dx1 + this.wx1;
                 this.dx3 = this.dx1 - this.wx1;

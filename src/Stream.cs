@@ -36,17 +36,17 @@ public class Stream : MonoBehaviour
         // On Android, the files are read from Resources as TextAssets, because a file path is not
         // available there.
         if ((Application.platform == RuntimePlatform.Android)) {
-            string[] separator;
+            string[] lines;
             int index;
             try {
                 this.txt = (TextAsset) Resources.Load("Text/HeroName");
                 // The split is on newline only. Any carriage return stays at the end of each
                 // entry, and a trailing newline adds one empty last entry.
-                separator = this.txt.text.Split(new char[] {'\n'});
-                for (index = 0; index <= (separator.Length - 1); index++) {
+                lines = this.txt.text.Split(new char[] {'\n'});
+                for (index = 0; index <= (lines.Length - 1); index++) {
                     // On this path Hname and HnameN get the same plain uppercase name.
-                    Stream.Hname[index] = separator[index].ToUpper();
-                    Stream.HnameN[index] = separator[index].ToUpper();
+                    Stream.Hname[index] = lines[index].ToUpper();
+                    Stream.HnameN[index] = lines[index].ToUpper();
                 }
             } catch (Exception ex) {
                 // A failure shows its message, and the number load still runs.
@@ -54,13 +54,13 @@ public class Stream : MonoBehaviour
             }
             try {
                 this.txt = (TextAsset) Resources.Load("Text/HeroNum");
-                separator = this.txt.text.Split(new char[] {'\n'});
-                for (index = 0; index <= (separator.Length - 1); index++) {
+                lines = this.txt.text.Split(new char[] {'\n'});
+                for (index = 0; index <= (lines.Length - 1); index++) {
                     // The numbers are stored as strings here, but as ints on the other path.
-                    Stream.Hnum[index] = separator[index];
+                    Stream.Hnum[index] = lines[index];
                 }
-            } catch (Exception ex1) {
-                this.res.GetComponent<GUIText>().text = ex1.Message;
+            } catch (Exception ex) {
+                this.res.GetComponent<GUIText>().text = ex.Message;
             }
         } else {
             string line;
@@ -85,9 +85,9 @@ public class Stream : MonoBehaviour
                     index++;
                 }
                 this.sr.Close();
-            } catch (Exception ex2) {
+            } catch (Exception ex) {
                 // As on Android, a failure shows its message, and the number load still runs.
-                this.res.GetComponent<GUIText>().text = ex2.Message;
+                this.res.GetComponent<GUIText>().text = ex.Message;
             }
             try {
                 this.sr = new StreamReader("/Text/HeroNum.txt");
@@ -101,11 +101,11 @@ public class Stream : MonoBehaviour
                     this.Fnum = 0;
                 }
                 this.sr.Close();
-            } catch (Exception ex3) {
-                if ((this.sr != null)) {
+            } catch (Exception ex) {
+                if (this.sr != null) {
                     this.sr.Close();
                 }
-                this.res.GetComponent<GUIText>().text = ex3.Message;
+                this.res.GetComponent<GUIText>().text = ex.Message;
             }
         }
     }
