@@ -64,8 +64,8 @@ public class HeroSel : MonoBehaviour
     }
     public virtual void Update()
     {
-        // The check compares Sw and Sh against the camera size, but nothing shown stores them, so
-        // it depends on how those fields are set elsewhere.
+        // The check compares Sw and Sh against the camera size, but no script stores them, so the
+        // rectangles are rebuilt every frame.
         if (this.Sw != this.Cam.GetComponent<Camera>().pixelWidth || this.Sh != this.Cam.GetComponent<Camera>().pixelHeight) {
             for (int index = 1; index <= 110; index++) {
                 // Every Hsel tile from 1 to 110 must exist, or Find returns null and the loop
